@@ -247,7 +247,7 @@ namespace P34
         /// </summary>
         /// <param name="Name"></param>
         /// <param name="Text"></param>
-        public void Add(string Name, string[] Text)
+        public void Add(string Name, params string[] Text)
         {
             Add(Name, Text, scaleType.None, MinMax.None);
         }
