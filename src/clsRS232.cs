@@ -16,12 +16,12 @@ namespace P34
         /// <summary>
         /// A frame is at most 8 + 56 = 64 bytes. Offsets below are from the start of the frame.
         /// </summary>
-        const byte SERIAL_HEADER_SIZE = 8;   /* Groesse des Headers eines Datensatzes */
-        const byte SERIAL_MAX_DATA_SIZE = 56;   /* Groesse der Daten innerhalb eines Datensatzes */
-        const byte SERIAL_DATA_LENGTH = 0x00;   /* Byte die die Anzahl der Daten ohne Header enthalten */
-        const byte SERIAL_DATA_CMD = 0x01;   /* Byte der Befehlscode */
-        const byte SERIAL_DATA_CRC = 0x04;   /* CRC des Datensatzes */
-        const byte SERIAL_DATA_DATA = 0x08;   /* Nutzdatenbyte */
+        internal const byte SERIAL_HEADER_SIZE = 8;   /* Groesse des Headers eines Datensatzes */
+        internal const byte SERIAL_MAX_DATA_SIZE = 56;   /* Groesse der Daten innerhalb eines Datensatzes */
+        internal const byte SERIAL_DATA_LENGTH = 0x00;   /* Byte die die Anzahl der Daten ohne Header enthalten */
+        internal const byte SERIAL_DATA_CMD = 0x01;   /* Byte der Befehlscode */
+        internal const byte SERIAL_DATA_CRC = 0x04;   /* CRC des Datensatzes */
+        internal const byte SERIAL_DATA_DATA = 0x08;   /* Nutzdatenbyte */
 
         public bool ComPortOpen()
         {
