@@ -237,7 +237,7 @@ namespace P34
         /// value after dividing by scale.
         /// </summary>
         bool CheckCopyInt32Value(ref TextBox tb, double scale, bool checkMinMax, int min, int max,
-            ref int iValue, bool checkMinMaxBeforeScale)
+            ref int iValue, bool checkMinMaxBeforeScale = false)
         {
             int iTemp = 0;
             bool bOk = true;
