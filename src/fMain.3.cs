@@ -416,10 +416,13 @@ namespace P34
             int i;
 
             i = 0;
+            // Mono's DataGridView makes no columns for columns added to a bound table: bind anew.
+            dgvPTCList.DataSource = null;
             PTCList.Clear();
             PTCList.Columns.Clear();
             PTCList.Columns.Add(Language.GetText("Druck"), typeof(float));
             PTCList.Columns.Add(Language.GetText("NameRad") + Language.GetText("EinheitRad"), typeof(float));
+            dgvPTCList.DataSource = PTCList;
             // Rows are filled for the first radListValuesCnt - 1 points only; the last row always
             // comes from index 19, the end point of the table, so a count of 5 shows points 0 to 3
             // followed by point 19. A count of 0 or 1 still adds that single end row.
