@@ -1,0 +1,109 @@
+// Stand-in for System.Management (WMI), whose Mono version throws NotImplementedException: the
+// Win32_PnPEntity search lists the simulated P34 (P34.SimP34) while it is attached; watchers never fire.
+using System.Collections.Generic;
+
+namespace System.Management
+{
+    public class ConnectionOptions
+    {
+        public bool EnablePrivileges { get; set; }
+    }
+
+    public class ManagementScope
+    {
+        public ManagementScope(string path)
+        {
+            Path = path;
+            Options = new ConnectionOptions();
+        }
+
+        public string Path { get; set; }
+        public ConnectionOptions Options { get; set; }
+    }
+
+    public class WqlEventQuery
+    {
+        public string EventClassName { get; set; }
+        public TimeSpan WithinInterval { get; set; }
+        public string Condition { get; set; }
+    }
+
+    public class EventArrivedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void EventArrivedEventHandler(object sender, EventArrivedEventArgs e);
+
+    public class ManagementEventWatcher
+    {
+        public ManagementEventWatcher(ManagementScope scope, WqlEventQuery query)
+        {
+            Scope = scope;
+            Query = query;
+        }
+
+        public ManagementScope Scope { get; private set; }
+        public WqlEventQuery Query { get; private set; }
+        public bool Started { get; private set; }
+
+#pragma warning disable 67  // nothing polls WMI here, so no event is ever raised
+        public event EventArrivedEventHandler EventArrived;
+#pragma warning restore 67
+
+        public void Start() { Started = true; }
+        public void Stop() { Started = false; }
+    }
+
+    public class ManagementObject
+    {
+        private readonly Dictionary<string, object> properties;
+
+        public ManagementObject(Dictionary<string, object> properties)
+        {
+            this.properties = properties;
+        }
+
+        public object this[string propertyName]
+        {
+            get
+            {
+                object value;
+                return properties.TryGetValue(propertyName, out value) ? value : null;
+            }
+        }
+    }
+
+    public class ManagementObjectSearcher
+    {
+        private readonly string query;
+
+        public ManagementObjectSearcher(string scope, string queryString)
+        {
+            query = queryString;
+        }
+
+        /// <summary>The USB PnP entities: a root hub, and the P34 while it is attached.</summary>
+        public IEnumerable<ManagementObject> Get()
+        {
+            List<ManagementObject> found = new List<ManagementObject>();
+            if (query.IndexOf("Win32_PnPEntity", StringComparison.OrdinalIgnoreCase) < 0) return found;
+            found.Add(Entity(@"USB\ROOT_HUB30\4&1A2B3C4D&0&0", "USB Root Hub (USB 3.0)", "(Standard USB HUBs)"));
+            if (P34.SimP34.Attached)
+                found.Add(Entity(@"USB\VID_0483&PID_A13C\SIM0001", "USB Input Device", "(Standard system devices)"));
+            return found;
+        }
+
+        private static ManagementObject Entity(string id, string name, string manufacturer)
+        {
+            Dictionary<string, object> p = new Dictionary<string, object>();
+            p["Caption"] = name;
+            p["Description"] = name;
+            p["DeviceID"] = id;
+            p["Manufacturer"] = manufacturer;
+            p["Name"] = name;
+            p["PNPDeviceID"] = id;
+            p["Status"] = "OK";
+            return new ManagementObject(p);
+        }
+    }
+}
