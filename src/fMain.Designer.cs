@@ -518,6 +518,7 @@ namespace P34
 			this.gbPTComp.Controls.Add(this.lPTCNormPAbs);
 			this.gbPTComp.Controls.Add(this.tbPTCNormPAbs);
 			this.gbPTComp.Location = new System.Drawing.Point(6, 146);
+			this.gbPTComp.Enabled = false;
 			this.gbPTComp.Name = "gbPTComp";
 			this.gbPTComp.Size = new System.Drawing.Size(320, 206);
 			this.gbPTComp.TabIndex = 2;
@@ -758,6 +759,7 @@ namespace P34
 			this.gbRad.Controls.Add(this.dgvPTCList);
 			this.gbRad.Controls.Add(this.cRad);
 			this.gbRad.Location = new System.Drawing.Point(332, 6);
+			this.gbRad.Enabled = false;
 			this.gbRad.Name = "gbRad";
 			this.gbRad.Size = new System.Drawing.Size(830, 300);
 			this.gbRad.TabIndex = 9;
@@ -1009,6 +1011,7 @@ namespace P34
 			this.gbRelay1.Controls.Add(this.lRelay1SwitchDir);
 			this.gbRelay1.Controls.Add(this.pRelay1SwitchDir);
 			this.gbRelay1.Location = new System.Drawing.Point(332, 314);
+			this.gbRelay1.Enabled = false;
 			this.gbRelay1.Name = "gbRelay1";
 			this.gbRelay1.Size = new System.Drawing.Size(830, 128);
 			this.gbRelay1.TabIndex = 11;
@@ -1039,6 +1042,7 @@ namespace P34
 			// 
 			this.rbRelay1UnitRad.AutoSize = true;
 			this.rbRelay1UnitRad.Location = new System.Drawing.Point(170, 23);
+			this.rbRelay1UnitRad.Enabled = false;
 			this.rbRelay1UnitRad.Name = "rbRelay1UnitRad";
 			this.rbRelay1UnitRad.Size = new System.Drawing.Size(58, 17);
 			this.rbRelay1UnitRad.TabIndex = 2;
@@ -1196,6 +1200,7 @@ namespace P34
 			this.gbRelay2.Controls.Add(this.lRelay2SwitchDir);
 			this.gbRelay2.Controls.Add(this.pRelay2SwitchDir);
 			this.gbRelay2.Location = new System.Drawing.Point(332, 450);
+			this.gbRelay2.Enabled = false;
 			this.gbRelay2.Name = "gbRelay2";
 			this.gbRelay2.Size = new System.Drawing.Size(830, 128);
 			this.gbRelay2.TabIndex = 13;
@@ -1226,6 +1231,7 @@ namespace P34
 			// 
 			this.rbRelay2UnitRad.AutoSize = true;
 			this.rbRelay2UnitRad.Location = new System.Drawing.Point(170, 23);
+			this.rbRelay2UnitRad.Enabled = false;
 			this.rbRelay2UnitRad.Name = "rbRelay2UnitRad";
 			this.rbRelay2UnitRad.Size = new System.Drawing.Size(58, 17);
 			this.rbRelay2UnitRad.TabIndex = 2;
@@ -1371,6 +1377,7 @@ namespace P34
 			this.gbUOut.Controls.Add(this.gbUOutUnit);
 			this.gbUOut.Controls.Add(this.gbUOut0210);
 			this.gbUOut.Location = new System.Drawing.Point(332, 586);
+			this.gbUOut.Enabled = false;
 			this.gbUOut.Name = "gbUOut";
 			this.gbUOut.Size = new System.Drawing.Size(410, 116);
 			this.gbUOut.TabIndex = 15;
@@ -1402,6 +1409,7 @@ namespace P34
 			// 
 			this.rbUOutRad.AutoSize = true;
 			this.rbUOutRad.Location = new System.Drawing.Point(10, 45);
+			this.rbUOutRad.Enabled = false;
 			this.rbUOutRad.Name = "rbUOutRad";
 			this.rbUOutRad.Size = new System.Drawing.Size(58, 17);
 			this.rbUOutRad.TabIndex = 1;
@@ -1460,6 +1468,7 @@ namespace P34
 			this.gbIOut.Controls.Add(this.gbIOutUnit);
 			this.gbIOut.Controls.Add(this.gbIOut0420);
 			this.gbIOut.Location = new System.Drawing.Point(752, 586);
+			this.gbIOut.Enabled = false;
 			this.gbIOut.Name = "gbIOut";
 			this.gbIOut.Size = new System.Drawing.Size(410, 116);
 			this.gbIOut.TabIndex = 17;
@@ -1492,6 +1501,7 @@ namespace P34
 			// 
 			this.rbIOutRad.AutoSize = true;
 			this.rbIOutRad.Location = new System.Drawing.Point(10, 41);
+			this.rbIOutRad.Enabled = false;
 			this.rbIOutRad.Name = "rbIOutRad";
 			this.rbIOutRad.Size = new System.Drawing.Size(58, 17);
 			this.rbIOutRad.TabIndex = 1;
@@ -1504,6 +1514,7 @@ namespace P34
 			// 
 			this.rbIOutPTCTempSensor.AutoSize = true;
 			this.rbIOutPTCTempSensor.Location = new System.Drawing.Point(10, 64);
+			this.rbIOutPTCTempSensor.Enabled = false;
 			this.rbIOutPTCTempSensor.Name = "rbIOutPTCTempSensor";
 			this.rbIOutPTCTempSensor.Size = new System.Drawing.Size(153, 17);
 			this.rbIOutPTCTempSensor.TabIndex = 2;
@@ -1649,6 +1660,7 @@ namespace P34
 			this.gbIstPTComp.Controls.Add(this.lIstTempExt);
 			this.gbIstPTComp.Location = new System.Drawing.Point(782, 22);
 			this.gbIstPTComp.Name = "gbIstPTComp";
+			this.gbIstPTComp.Visible = false;
 			this.gbIstPTComp.Size = new System.Drawing.Size(212, 80);
 			this.gbIstPTComp.TabIndex = 3;
 			this.gbIstPTComp.TabStop = false;
