@@ -249,6 +249,10 @@ namespace P34
             // list.
             cbUnitRad.SelectedIndex = (Device.parameter.user.unitRad & 4095);
             Language.Edit("lIstwerteRadName", Language.GetTextArray("NameRad"));
+            // "RadScal" ends in "<--> " so that the chosen quantity follows it in lRadScal.
+            string[] radScal = new string[Language.GetTextArray("RadScal").Length];
+            for (int k = 0; k < radScal.Length; k++) radScal[k] = Language.GetTextArray("RadScal")[k] + Language.GetTextArray("NameRad")[k];
+            Language.Edit("lRadScal", radScal);
             if ((Device.parameter.user.configFlagsUser & 16u) == 0)
                 rbRadKFactor.Checked = true;
             else
