@@ -256,7 +256,6 @@ namespace P34
             byte[] tx = new byte[clsRS232.SERIAL_HEADER_SIZE + clsRS232.SERIAL_MAX_DATA_SIZE];
             byte[] rx = new byte[tx.Length];
             if (data == null) data = new byte[0];
-            if (data.Length > clsRS232.SERIAL_MAX_DATA_SIZE) return null;
             tx[clsRS232.SERIAL_DATA_LENGTH] = (byte)data.Length;
             tx[clsRS232.SERIAL_DATA_CMD] = cmd;
             tx[2] = arg1;
