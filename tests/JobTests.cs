@@ -54,7 +54,7 @@ namespace P34.Tests
             form = new fMain();
             form.Show();
             Assert.Equal("Measurements", Get<TabPage>(form, "tpIstwerte").Text);
-            Assert.True(english.Checked);
+            Assert.True(((ToolStripMenuItem)((ToolStripMenuItem)Get<MenuStrip>(form, "msMain").Items["tsmiLang"]).DropDownItems["tsmiLangE"]).Checked);
             form.Close();
             form = null;
             Properties.Settings.Default.Lang = "D";
