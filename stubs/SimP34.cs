@@ -93,9 +93,9 @@ namespace P34
         private byte[] Answer(byte[] frame)
         {
             Log.operatingTimeSec = (uint)running.Elapsed.TotalSeconds;
-            int length = frame[clsRS232.SERIAL_DATA_LENGTH];
-            if (length > clsRS232.SERIAL_MAX_DATA_SIZE || BitConverter.ToUInt32(frame, clsRS232.SERIAL_DATA_CRC) != clsDataLayer.Crc(frame))
+            if (!clsDataLayer.CheckFrame(frame, frame[clsRS232.SERIAL_DATA_CMD]))
                 return Error(frame, 1);
+            int length = frame[clsRS232.SERIAL_DATA_LENGTH];
             byte[] data = new byte[length];
             Array.Copy(frame, clsRS232.SERIAL_DATA_DATA, data, 0, length);
             byte arg1 = frame[2], arg2 = frame[3];
