@@ -722,6 +722,14 @@ namespace P34
                             PTCList.Rows.RemoveAt(dgvPTCList.SelectedCells[0].RowIndex);
                     }
                 }
+                // Mono's DataGridView leaves the lock and grey of a former last row at its index:
+                // free the inner pressure cells; dgvPTCList_CellPainting locks the ends anew.
+                for (int i = 1; i < dgvPTCList.Rows.Count - 1; i++)
+                {
+                    dgvPTCList.Rows[i].Cells[0].ReadOnly = false;
+                    dgvPTCList.Rows[i].Cells[0].Style.BackColor = Color.Empty;
+                    dgvPTCList.Rows[i].Cells[0].Style.ForeColor = Color.Empty;
+                }
                 dgvRadListCheckRefresh();
             }
         }

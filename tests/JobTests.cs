@@ -158,10 +158,33 @@ namespace P34.Tests
 
             Check(form, "rbRadList");
             Assert.NotEqual(0u, user.configFlagsUser & 16u);
+            DataGridView grid = Get<DataGridView>(form, "dgvPTCList");
+            grid.Refresh();
+            Get<NumericUpDown>(form, "nudRadList").Value = 3;
+            grid.Refresh();
             Get<NumericUpDown>(form, "nudRadList").Value = 4;
+            grid.Refresh();
             DataTable table = Get<DataTable>(form, "PTCList");
             Assert.Equal(4, table.Rows.Count);
             Assert.Equal((byte)4, user.radListValuesCnt);
+            Assert.True(grid.Rows[3].Cells[0].ReadOnly);
+            TypeCell(grid, 1, 0, "2");
+            TypeCell(grid, 1, 1, "3");
+            TypeCell(grid, 2, 0, "5");
+            TypeCell(grid, 2, 1, "6");
+            Assert.Equal(200f, user.pDiffScale_1);
+            Assert.Equal(500f, user.pDiffScale_2);
+        }
+
+        /// <summary>
+        /// Types into a cell of the grid as a user does: current cell, edit, text, end of edit.
+        /// </summary>
+        static void TypeCell(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            Assert.True(grid.EndEdit());
         }
 
         [Fact]
