@@ -1,6 +1,8 @@
 // Stand-in for System.Management (WMI), whose Mono version throws NotImplementedException: the
-// Win32_PnPEntity search lists the simulated P34 (P34.SimP34) while it is attached; watchers never fire.
+// Win32_PnPEntity search lists the simulated P34 (P34.SimP34) while it is attached; a watcher polls it
+// and raises EventArrived on its own thread when it appears or goes.
 using System.Collections.Generic;
+using System.Threading;
 
 namespace System.Management
 {
@@ -46,12 +48,35 @@ namespace System.Management
         public WqlEventQuery Query { get; private set; }
         public bool Started { get; private set; }
 
-#pragma warning disable 67  // nothing polls WMI here, so no event is ever raised
         public event EventArrivedEventHandler EventArrived;
-#pragma warning restore 67
 
-        public void Start() { Started = true; }
-        public void Stop() { Started = false; }
+        private Timer poll;
+        private bool attached;
+
+        /// <summary>Checks every Query.WithinInterval whether the simulated P34 came or went.</summary>
+        public void Start()
+        {
+            Stop();
+            attached = P34.SimP34.Attached;
+            poll = new Timer(Poll, null, Query.WithinInterval, Query.WithinInterval);
+            Started = true;
+        }
+
+        public void Stop()
+        {
+            if (poll != null) poll.Dispose();
+            poll = null;
+            Started = false;
+        }
+
+        private void Poll(object state)
+        {
+            bool now = P34.SimP34.Attached;
+            if (now == attached) return;
+            attached = now;
+            bool creation = Query.EventClassName == "__InstanceCreationEvent";
+            if (now == creation && EventArrived != null) EventArrived(this, new EventArrivedEventArgs());
+        }
     }
 
     public class ManagementObject

@@ -11,8 +11,18 @@ namespace P34
     {
         public static readonly SimP34 Device = new SimP34();
 
-        /// <summary>Whether the simulated P34 is plugged in; the HID and WMI searches honour it.</summary>
-        public static bool Attached = true;
+        /// <summary>
+        /// Whether the simulated P34 is plugged in; the HID and WMI searches honour it. It is
+        /// unplugged while the file named by P34_SIM_UNPLUGGED exists.
+        /// </summary>
+        public static bool Attached
+        {
+            get
+            {
+                string file = Environment.GetEnvironmentVariable("P34_SIM_UNPLUGGED");
+                return string.IsNullOrEmpty(file) || !System.IO.File.Exists(file);
+            }
+        }
 
         public const string DevicePath = @"\\?\hid#vid_0483&pid_a13c#sim#{4d1e55b2-f16f-11cf-88cb-001111000030}";
 

@@ -36,6 +36,47 @@ namespace P34.Tests
         }
 
         [Fact]
+        public void J01_PluggingInAndOutIsFollowed()
+        {
+            string plug = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("P34_SIM_UNPLUGGED", plug);
+            try
+            {
+                form = Open();
+                StatusStrip status = Get<StatusStrip>(form, "statusStrip1");
+                Tick(form);
+                Assert.Equal("Verbindung zu P34 getrennt", status.Items["tsslMainLeft"].Text);
+                Assert.False(Get<Button>(form, "bReadSettings").Enabled);
+
+                File.Delete(plug);
+                WaitForConnection(true);
+                Tick(form);
+                Assert.Equal("Verbunden mit P34", status.Items["tsslMainLeft"].Text);
+                Assert.Equal("P34 / 1.0203 / BC121234 / V 1.08", status.Items["tsslMainRight"].Text);
+
+                File.Create(plug).Close();
+                WaitForConnection(false);
+                Assert.True(Get<Microsoft.Win32.SafeHandles.SafeFileHandle>(Get<object>(Device(form), "usb"), "_hidHandle").IsClosed);
+                Tick(form);
+                Assert.Equal("Verbindung zu P34 getrennt", status.Items["tsslMainLeft"].Text);
+                Assert.False(Get<Button>(form, "bZero").Enabled);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("P34_SIM_UNPLUGGED", null);
+                File.Delete(plug);
+            }
+        }
+
+        /// <summary>Waits for the WMI watchers to report the device, as they poll every 3 s.</summary>
+        void WaitForConnection(bool connected)
+        {
+            for (int i = 0; i < 100 && Device(form).UsbDeviceConnected() != connected; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(connected, Device(form).UsbDeviceConnected());
+        }
+
+        [Fact]
         public void J02_LanguageFollowsAndIsSavedForTheNextStart()
         {
             form = Connect();
