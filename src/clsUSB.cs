@@ -80,8 +80,10 @@ namespace P34
                 var myDeviceId = "USB\\VID_" + _myVendorId.ToString("X4") + "&PID_" + _myProductId.ToString("X4");
                 _deviceDetected = false;
                 // This enumerates every PnP entity and blocks until WMI answers.
-                var searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity");
-                foreach (ManagementObject queryObj in searcher.Get())
+                using (var searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity"))
+                using (var queryObjs = searcher.Get())
+                foreach (ManagementObject queryObj in queryObjs)
+                using (queryObj)
                 {
                     if (queryObj["PNPDeviceID"].ToString().Contains(myDeviceId))
                     {
@@ -422,7 +424,7 @@ namespace P34
                 if (M_Succ)
                 {
                     // The caller's buffer sets how many bytes are copied. It must be shorter than
-                    // the input report length, since byte 0 is skipped.
+                    // the input report length, since byte 0 is skipped; a longer one fails.
                     for (byte i = 0; i < serial_abRxData.Length; i++)
                     {
                         serial_abRxData[i] = inputReportBuffer[i + 1];
@@ -434,6 +436,7 @@ namespace P34
             catch (Exception ex)
             {
                 AddErrorToLog(ex.Message);
+                M_Succ = false;
             }
             return M_Succ;
         }
@@ -523,7 +526,7 @@ namespace P34
                     _deviceHandleObtained = FindTheHid();
                 }
 
-                if (!_hidHandle.IsInvalid)
+                if (_deviceHandleObtained && !_hidHandle.IsInvalid)
                 {
                     if (_myHid.Capabilities.OutputReportByteLength > 0)
                     {
@@ -564,7 +567,7 @@ namespace P34
 
         private void AddToLog(string Text, bool IsError)
         {
-            Log.Add(DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss:ffff") + ": " + (IsError ? "ERROR: " : "") + Text);
+            lock (Log) Log.Add(DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss:ffff") + ": " + (IsError ? "ERROR: " : "") + Text);
         }
 
         private void AddInfoToLog(string Text)

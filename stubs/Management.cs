@@ -79,7 +79,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly Dictionary<string, object> properties;
 
@@ -96,9 +96,20 @@ namespace System.Management
                 return properties.TryGetValue(propertyName, out value) ? value : null;
             }
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
@@ -108,9 +119,9 @@ namespace System.Management
         }
 
         /// <summary>The USB PnP entities: a root hub, and the P34 while it is attached.</summary>
-        public IEnumerable<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
-            List<ManagementObject> found = new List<ManagementObject>();
+            ManagementObjectCollection found = new ManagementObjectCollection();
             if (query.IndexOf("Win32_PnPEntity", StringComparison.OrdinalIgnoreCase) < 0) return found;
             found.Add(Entity(@"USB\ROOT_HUB30\4&1A2B3C4D&0&0", "USB Root Hub (USB 3.0)", "(Standard USB HUBs)"));
             if (P34.SimP34.Attached)
@@ -129,6 +140,10 @@ namespace System.Management
             p["PNPDeviceID"] = id;
             p["Status"] = "OK";
             return new ManagementObject(p);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
