@@ -365,14 +365,13 @@ namespace P34
                     M_Str = "";
                     break;
                 case MinMax.MinMaxScalD:
-                    // The range is skipped while RangeD is still NaN; this is checked through its
-                    // text form. RangeD is in Pa, the unit with factor 1. The shown span is 20 %
-                    // wider on each side: RangeD 1000 in kPa (factor 0.001) gives about -1.2 ..
-                    // 1.2.
-                    if (!RangeD.ToString().Contains("N")) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
+                    // The range is skipped while RangeD is still NaN. RangeD is in Pa, the unit
+                    // with factor 1. The shown span is 20 % wider on each side: RangeD 1000 in
+                    // kPa (factor 0.001) gives about -1.2 .. 1.2.
+                    if (!float.IsNaN(RangeD)) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
                     break;
                 case MinMax.MinMaxScalDOptZero:
-                    if (!RangeD.ToString().Contains("N"))
+                    if (!float.IsNaN(RangeD))
                     {
                         // With UnitDOptZero the lower limit is 0 instead of the negative limit.
                         if (UnitDOptZero) M_Str = "0 .. " + (1.2 * RangeD * ScaleD).ToString();
@@ -384,11 +383,11 @@ namespace P34
                     {
                         // Flow ranges are shown as stored, without the 20 % margin or unit
                         // conversion.
-                        if (!RangeRadMin.ToString().Contains("N") && !RangeRadMax.ToString().Contains("N")) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
+                        if (!float.IsNaN(RangeRadMin) && !float.IsNaN(RangeRadMax)) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
                     }
                     else
                     {
-                        if (!RangeD.ToString().Contains("N")) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
+                        if (!float.IsNaN(RangeD)) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
                     }
                     break;
                 // The H variants start at 0 for pressure, with no negative limit; the flow case is
@@ -396,31 +395,31 @@ namespace P34
                 case MinMax.MinMaxScalHRelay1:
                     if (Relay1UnitIsRad)
                     {
-                        if (!RangeRadMin.ToString().Contains("N") && !RangeRadMax.ToString().Contains("N")) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
+                        if (!float.IsNaN(RangeRadMin) && !float.IsNaN(RangeRadMax)) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
                     }
                     else
                     {
-                        if (!RangeD.ToString().Contains("N")) M_Str = "0 .. " + (1.2 * RangeD * ScaleD).ToString();
+                        if (!float.IsNaN(RangeD)) M_Str = "0 .. " + (1.2 * RangeD * ScaleD).ToString();
                     }
                     break;
                 case MinMax.MinMaxScalRelay2:
                     if (Relay2UnitIsRad)
                     {
-                        if (!RangeRadMin.ToString().Contains("N") && !RangeRadMax.ToString().Contains("N")) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
+                        if (!float.IsNaN(RangeRadMin) && !float.IsNaN(RangeRadMax)) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
                     }
                     else
                     {
-                        if (!RangeD.ToString().Contains("N")) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
+                        if (!float.IsNaN(RangeD)) M_Str = (-1.2 * RangeD * ScaleD).ToString() + " .. " + (1.2 * RangeD * ScaleD).ToString();
                     }
                     break;
                 case MinMax.MinMaxScalHRelay2:
                     if (Relay2UnitIsRad)
                     {
-                        if (!RangeRadMin.ToString().Contains("N") && !RangeRadMax.ToString().Contains("N")) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
+                        if (!float.IsNaN(RangeRadMin) && !float.IsNaN(RangeRadMax)) M_Str = RangeRadMin.ToString() + " .. " + RangeRadMax.ToString();
                     }
                     else
                     {
-                        if (!RangeD.ToString().Contains("N")) M_Str = "0 .. " + (1.2 * RangeD * ScaleD).ToString();
+                        if (!float.IsNaN(RangeD)) M_Str = "0 .. " + (1.2 * RangeD * ScaleD).ToString();
                     }
                     break;
             }
