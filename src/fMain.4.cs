@@ -156,7 +156,7 @@ namespace P34
                 case unitList.mph: erg = 6; break;
                 case unitList.f_s: erg = 7; break;
                 case unitList.f_min: erg = 8; break;
-                case unitList.km_h: erg = 4; break;
+                case unitList.km_h: erg = 9; break;
             }
             return erg;
         }
