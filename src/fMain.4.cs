@@ -101,7 +101,7 @@ namespace P34
             if (truncate)
             {
                 float fteste = Language.RangeRadMax;
-                fteste *= Convert.ToSingle(Language.ScaleD);
+                fteste *= ScaleRad;
                 int d = 3;
                 if (fteste < 2)
                 {
