@@ -266,7 +266,7 @@ namespace P34
 
             tbSMU.Text = Device.parameter.user.lvfSupp.ToString();
 
-            if ((Device.parameter.teach.configFlags & 1u) != 0)
+            if (((Device.parameter.teach.configFlags & 1u) != 0) && ((Device.parameter.user.unitRad & 4096) != 0))
                 cbPTComp.Enabled = true;   // Compensation
             else
                 cbPTComp.Enabled = false;   // Compensation

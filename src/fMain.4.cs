@@ -598,7 +598,8 @@ namespace P34
                 nudRadList.Enabled = false;
                 if (dgvPTCList.SelectedCells.Count != 0)
                     dgvPTCList.SelectedCells[0].Selected = false;
-                cbPTComp.Enabled = true;
+                cbPTComp.Enabled = ((Device.parameter.user.unitRad & (int)cfgStsUsr.unitRadLiquid) != 0)
+                    && ((Device.parameter.teach.configFlags & (uint)cfgStsTch.ptCompensation) != 0);
                 if (!autoUpdate)
                 {
                     refreshAll();
