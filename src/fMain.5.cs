@@ -600,10 +600,9 @@ namespace P34
             {
                 float f = 0;
                 // Temperature is entered in degrees Celsius and stored with an offset of 273.15,
-                // that is in kelvin. The value is written even when the check fails, and f then
-                // keeps whatever the check left in it.
-                CheckCopyFloatValue(ref tbPTCNormT, 1, CKFaktor, true, 0, 999999, ref f);
-                Device.parameter.user.radNormT = f;
+                // that is in kelvin. A value the check refuses leaves the last valid one.
+                if (CheckCopyFloatValue(ref tbPTCNormT, 1, CKFaktor, true, 0, 999999, ref f))
+                    Device.parameter.user.radNormT = f;
             }
         }
 
@@ -612,10 +611,10 @@ namespace P34
             if (!autoUpdate)
             {
                 float f = 0;
-                // A factor of 0.01 between the value shown and the value stored; as above, the
-                // value is written whatever the check returns.
-                CheckCopyFloatValue(ref tbPTCNormPAbs, 0.01, true, 0, 200000, ref f);
-                Device.parameter.user.radNormPAbs = f;
+                // A factor of 0.01 between the value shown and the value stored; as above, only a
+                // value the check accepts is written.
+                if (CheckCopyFloatValue(ref tbPTCNormPAbs, 0.01, true, 0, 200000, ref f))
+                    Device.parameter.user.radNormPAbs = f;
             }
         }
 
