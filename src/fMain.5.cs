@@ -87,12 +87,12 @@ namespace P34
                     {
                         // Once past the last node the index stays at the final segment, so the
                         // remaining points are extrapolated from the last two rows. The point at
-                        // the crossing itself is skipped, because this branch only recomputes the
-                        // line and adds nothing.
+                        // the crossing itself comes from the new segment's line.
                         if (i < PTCList.Rows.Count - 1)
                             i++;
                         a = ((float)PTCList.Rows[i][1] - (float)PTCList.Rows[i - 1][1]) / ((float)PTCList.Rows[i][0] - (float)PTCList.Rows[i - 1][0]);
                         b = (float)PTCList.Rows[i - 1][1] - a * ((float)PTCList.Rows[i - 1][0]);
+                        cRad.Series[0].Points.AddXY(dp, Math.Abs(dp) <= lVFsaiten ? 0 : a * dp + b);
                     }
                 }
             }
